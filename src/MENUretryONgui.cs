@@ -41,7 +41,7 @@ public class MENUretryONgui : MonoBehaviour
 		}
 		// Read with GetInt, yet MetrosGui saves "record" with SetFloat; the displayed value
 		// depends on how PlayerPrefs handles that type mismatch.
-		GUILayout.Label("   Top     " + PlayerPrefs.GetInt("record"));
+		GUILayout.Label("   Top     " + PlayerPrefs.GetFloat("record"));
 
 		GUILayout.EndArea();
 	}
