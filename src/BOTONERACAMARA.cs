@@ -58,8 +58,8 @@ public class BOTONERACAMARA : MonoBehaviour
 			if (meDieron)
 			{
 				GUI.DrawTexture(new Rect(0, 0, sangre.width, sangre.height), sangre, ScaleMode.ScaleToFit);
-				// The timer advances inside OnGUI, which runs several times per frame, so the
-				// overlay can clear sooner than 0.4 seconds of real time.
+				// OnGUI runs several times per frame, so the timer advances only on the repaint.
+				if (Event.current.type == EventType.Repaint)
 				cont += Time.deltaTime;
 				if (cont >= 0.4f)
 				{

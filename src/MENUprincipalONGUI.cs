@@ -39,8 +39,8 @@ BotonPrendido=true;
                                                                  new Vector3(_sx, _sy, 1.0f));
 		GUI.skin = this.menuSkin;
 		
-		float verticalCen = ((Screen.width * 0.05f) - _sx * 0.5f);
-		float horizotal = ((Screen.height * 0.55f) - _sy * 0.5f);
+		float verticalCen = ((800.0f * 0.05f) - _sx * 0.5f);
+		float horizotal = ((480.0f * 0.55f) - _sy * 0.5f);
 		
 		GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
 		
@@ -51,7 +51,8 @@ BotonPrendido=true;
 		if(GUI.Button(new Rect(400,120, acepto.width, acepto.height), acepto, GUIStyle.none))
 		{
 		propaLeadbolt.SetActiveRecursively(true);
-		// Saved so later launches skip this screen: Update loads LuegoIrA as soon as it reads 25.
+		// Saved so later launches skip this screen: Update loads LuegoIrA as soon as it reads 25,
+		// unless this launch accepted it and waits for the banner.
 		PlayerPrefs.SetInt("estadoP", 25);
 	
 		habilitoSalida = true;
@@ -72,7 +73,7 @@ BotonPrendido=true;
 		{
 			Application.Quit();
 		}
-		if(PlayerPrefs.GetInt("estadoP")==25){BotonPrendido = false;Application.LoadLevel(LuegoIrA);}
+		if(PlayerPrefs.GetInt("estadoP")==25 && !habilitoSalida){BotonPrendido = false;Application.LoadLevel(LuegoIrA);}
 		// After accepting, a 1.5-second pause lets the banner show before the level changes.
 		if(habilitoSalida)
 		{contadorFloat1 += Time.deltaTime;

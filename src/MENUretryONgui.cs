@@ -28,8 +28,8 @@ public class MENUretryONgui : MonoBehaviour
                                                                  new Vector3(_sx, _sy, 1.0f));
 		GUI.skin = this.menuSkin;
 		
-		float verticalCen = ((Screen.width * 0.3f) - _sx * 0.5f);
-		float horizotal = ((Screen.height * 0.3f) - _sy * 0.5f);
+		float verticalCen = ((800.0f * 0.3f) - _sx * 0.5f);
+		float horizotal = ((480.0f * 0.3f) - _sy * 0.5f);
 		
 		GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
 		
@@ -39,8 +39,6 @@ public class MENUretryONgui : MonoBehaviour
 		if(GUILayout.Button("Quit"))
 		{Application.Quit();
 		}
-		// Read with GetInt, yet MetrosGui saves "record" with SetFloat; the displayed value
-		// depends on how PlayerPrefs handles that type mismatch.
 		GUILayout.Label("   Top     " + PlayerPrefs.GetFloat("record"));
 
 		GUILayout.EndArea();

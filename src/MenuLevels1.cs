@@ -56,8 +56,8 @@ public class MenuLevels1 : MonoBehaviour
                                                                  new Vector3(_sx, _sy, 1.0f));
 		GUI.skin = this.menuSkin;
 		
-		float verticalCen = ((Screen.width * 0.01f) - _sx * 0.5f);
-		float horizotal = ((Screen.height * 0.01f) - _sy * 0.5f);
+		float verticalCen = ((800.0f * 0.01f) - _sx * 0.5f);
+		float horizotal = ((480.0f * 0.01f) - _sy * 0.5f);
 		
 		GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
 		// The first level is always open and has no lock flag.

@@ -44,8 +44,8 @@ public class MetrosGui : MonoBehaviour
                                                                  Quaternion.identity,
                                                                  new Vector3(_sx, _sy, 1.0f));
 		GUI.skin = this.menuSkin;
-		float verticalCen = ((Screen.width * 0.8f) - _sx * 0.5f);
-		float horizotal = ((Screen.height * 0.8f) - _sy * 0.5f);
+		float verticalCen = ((800.0f * 0.8f) - _sx * 0.5f);
+		float horizotal = ((480.0f * 0.8f) - _sy * 0.5f);
 		
 		GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
 		GUILayout.Label(x.ToString("F2") + "Valor X");
@@ -70,9 +70,10 @@ public class MetrosGui : MonoBehaviour
     if(_accelerometr.sqrMagnitude >1)
         _accelerometr.Normalize();
 	
+		// The timer stops once fin is set, so the record check that runs every frame while fin stays
+		// true saves the time survived at most once.
+		if(!fin)
 		contFloat += Time.deltaTime;
-		// While fin stays true the record check runs every frame; because it compares against the
-		// stored value, it still only saves when contFloat is higher.
 		if(fin)
 		{
 		paraComparacion=	PlayerPrefs.GetFloat("record");

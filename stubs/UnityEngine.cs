@@ -261,6 +261,18 @@ namespace UnityEngine
 		ScaleToFit
 	}
 
+	public enum EventType
+	{
+		Repaint
+	}
+
+	/// <summary>The host calls OnGUI once a frame, as its repaint.</summary>
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public enum KeyCode
 	{
 		Escape

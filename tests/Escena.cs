@@ -13,6 +13,8 @@ public abstract class Escena
 	{
 		Anfitrion.NuevaEscena();
 		PlayerPrefs.DeleteAll();
+		Screen.width = 800;
+		Screen.height = 480;
 	}
 
 	protected static Texture Textura()

@@ -23,7 +23,7 @@ public class Menus : Escena
 		Assert.True(banner.active);
 		Assert.Equal(25, PlayerPrefs.GetInt("estadoP"));
 		Assert.Null(Application.loadedLevelName);
-		Anfitrion.Cuadro(0.02f);
+		Anfitrion.Esperar(1.6f, 0.1f);
 		Assert.Equal("niveles", Application.loadedLevelName);
 	}
 

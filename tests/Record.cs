@@ -10,7 +10,7 @@ public class Record : Escena
 		Anfitrion.Agregar<MetrosGui>(new GameObject("Metros"));
 		Anfitrion.Esperar(segundos, 0.1f);
 		MetrosGui.fin = true;
-		Anfitrion.Cuadro(0);
+		Anfitrion.Esperar(1, 0.1f);
 		MetrosGui.fin = false;
 	}
 
@@ -64,6 +64,10 @@ public class Record : Escena
 		Assert.True(Application.quitRequested);
 		Anfitrion.Cuadro(0.1f, null, KeyCode.Escape);
 		Assert.Equal("Menu", Application.loadedLevelName);
+		Screen.width = 1600;
+		Screen.height = 960;
+		Anfitrion.Cuadro(0.1f, new Vector3(600, 300, 0));
+		Assert.Equal("level2", Application.loadedLevelName);
 	}
 
 	[Fact]
