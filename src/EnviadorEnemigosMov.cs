@@ -19,10 +19,9 @@ public class EnviadorEnemigosMov : MonoBehaviour
     // enemies loop across the scene.
     if (collisionInfo.gameObject.tag == "FinEscenario")
     {
-      float hasta194 = 194.3715f;
-      Vector3 _v = this.transform.position;
-      var _hasta = _v.x = hasta194;
-      var _transform = transform.position = _v;
+      Vector3 posicion = this.transform.position;
+      posicion.x = 194.3715f;
+      transform.position = posicion;
     }
   }
 }

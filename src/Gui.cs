@@ -42,7 +42,7 @@ public class Gui : MonoBehaviour
     GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
     // Buttons appear only once the counter is strictly greater than the delay; with
     // aparecerEnSegundos at 0 they show from the first frame with nonzero deltaTime.
-    if (!(contadorAparecer <= aparecerEnSegundos))
+    if (contadorAparecer > aparecerEnSegundos)
     {
       if(habilitoLogo)
       GUI.DrawTexture(new Rect(250, 100, logoEmpresa.width, logoEmpresa.height), logoEmpresa, ScaleMode.ScaleToFit);

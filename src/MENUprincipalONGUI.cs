@@ -30,7 +30,7 @@ BotonPrendido=true;
 		LeadboltBanner = GameObject.Find("PropagLeadbolt");
 	}
 	public void OnGUI()
-	{bool _sid = true;
+	{
 		
 		float _sx = Screen.width / 800.0f;
 		float _sy = Screen.height / 480.0f;
@@ -46,7 +46,7 @@ BotonPrendido=true;
 		
 		// The accept button shows only while BotonPrendido is true; it starts true in the
 		// constructor.
-		if(BotonPrendido == _sid)
+		if(BotonPrendido)
 		{
 		if(GUI.Button(new Rect(400,120, acepto.width, acepto.height), acepto, GUIStyle.none))
 		{

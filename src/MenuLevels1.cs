@@ -48,7 +48,7 @@ public class MenuLevels1 : MonoBehaviour
 		{ M6habilitada = true; }
 	}
 	public void OnGUI()
-	{bool truee = true;
+	{
 		float _sx = Screen.width / 800.0f;
 		float _sy = Screen.height / 480.0f;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, 
@@ -75,7 +75,7 @@ public class MenuLevels1 : MonoBehaviour
 		
 				}
 			}
-		if(M2habilitada == truee)
+		if(M2habilitada)
 		{
 		
 			if(GUI.Button(new Rect(170,25, (botonBatallaverde.width*0.3f), (botonBatallaverde.height*0.3f)), botonBatallaverde, GUIStyle.none))
@@ -89,7 +89,7 @@ public class MenuLevels1 : MonoBehaviour
 		
 				}
 			}
-		if(M3habilitada == truee)
+		if(M3habilitada)
 		{
 		
 			if(GUI.Button(new Rect(335,50, (botonBatallaverde.width*0.3f), (botonBatallaverde.height*0.3f)), botonBatallaverde, GUIStyle.none))
@@ -103,7 +103,7 @@ public class MenuLevels1 : MonoBehaviour
 		
 				}
 			}
-		if(M4habilitada == truee)
+		if(M4habilitada)
 		{
 		
 			if(GUI.Button(new Rect(330,280, (botonBatallaverde.width*0.3f), (botonBatallaverde.height*0.3f)), botonBatallaverde, GUIStyle.none))
@@ -130,7 +130,7 @@ public class MenuLevels1 : MonoBehaviour
 		
 				}
 			}
-		if(M5habilitada == truee)
+		if(M5habilitada)
 		{
 		
 			if(GUI.Button(new Rect(550,280, (botonBatallaverde.width*0.3f), (botonBatallaverde.height*0.3f)), botonBatallaverde, GUIStyle.none))
@@ -144,7 +144,7 @@ public class MenuLevels1 : MonoBehaviour
 		
 				}
 			}
-		if(M6habilitada == truee)
+		if(M6habilitada)
 		{
 		
 			if(GUI.Button(new Rect(600,70, (botonBatallaverde.width*0.3f), (botonBatallaverde.height*0.3f)), botonBatallaverde, GUIStyle.none))
