@@ -50,9 +50,9 @@ public class BOTONERACAMARA : MonoBehaviour
 		float _sy = Screen.height / 480f;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(_sx, _sy, 1f));
 		GUI.skin = this.menuSkin;
-		float verticalCen = ((Screen.width * 0) - _sx * 0.5f);
-		float horizotal = ((Screen.height * 0) - _sy * 0.05f);
-		GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
+		float areaX = ((Screen.width * 0) - _sx * 0.5f);
+		float areaY = ((Screen.height * 0) - _sy * 0.05f);
+		GUILayout.BeginArea(new Rect(areaX, areaY, this.areaWidth, this.areaHeight));
 		if (deshabilitar == false)
 		{
 			if (meDieron)

@@ -39,10 +39,10 @@ BotonPrendido=true;
                                                                  new Vector3(_sx, _sy, 1.0f));
 		GUI.skin = this.menuSkin;
 		
-		float verticalCen = ((800.0f * 0.05f) - _sx * 0.5f);
-		float horizotal = ((480.0f * 0.55f) - _sy * 0.5f);
+		float areaX = ((800.0f * 0.05f) - _sx * 0.5f);
+		float areaY = ((480.0f * 0.55f) - _sy * 0.5f);
 		
-		GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
+		GUILayout.BeginArea(new Rect(areaX, areaY, this.areaWidth, this.areaHeight));
 		
 		// The accept button shows only while BotonPrendido is true; it starts true in the
 		// constructor.

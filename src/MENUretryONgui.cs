@@ -28,10 +28,10 @@ public class MENUretryONgui : MonoBehaviour
                                                                  new Vector3(_sx, _sy, 1.0f));
 		GUI.skin = this.menuSkin;
 		
-		float verticalCen = ((800.0f * 0.3f) - _sx * 0.5f);
-		float horizotal = ((480.0f * 0.3f) - _sy * 0.5f);
+		float areaX = ((800.0f * 0.3f) - _sx * 0.5f);
+		float areaY = ((480.0f * 0.3f) - _sy * 0.5f);
 		
-		GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
+		GUILayout.BeginArea(new Rect(areaX, areaY, this.areaWidth, this.areaHeight));
 		
 		if(GUILayout.Button("Retry"))
 		{Application.LoadLevel(nivelParaRetry);

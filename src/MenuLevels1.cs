@@ -56,10 +56,10 @@ public class MenuLevels1 : MonoBehaviour
                                                                  new Vector3(_sx, _sy, 1.0f));
 		GUI.skin = this.menuSkin;
 		
-		float verticalCen = ((800.0f * 0.01f) - _sx * 0.5f);
-		float horizotal = ((480.0f * 0.01f) - _sy * 0.5f);
+		float areaX = ((800.0f * 0.01f) - _sx * 0.5f);
+		float areaY = ((480.0f * 0.01f) - _sy * 0.5f);
 		
-		GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
+		GUILayout.BeginArea(new Rect(areaX, areaY, this.areaWidth, this.areaHeight));
 		// The first level is always open and has no lock flag.
 		if(GUI.Button(new Rect(40,0, (botonBatallaverde.width*0.3f), (botonBatallaverde.height*0.3f)), botonBatallaverde, GUIStyle.none))
 		{Application.LoadLevel("level0");

@@ -44,10 +44,10 @@ public class MetrosGui : MonoBehaviour
                                                                  Quaternion.identity,
                                                                  new Vector3(_sx, _sy, 1.0f));
 		GUI.skin = this.menuSkin;
-		float verticalCen = ((800.0f * 0.8f) - _sx * 0.5f);
-		float horizotal = ((480.0f * 0.8f) - _sy * 0.5f);
+		float areaX = ((800.0f * 0.8f) - _sx * 0.5f);
+		float areaY = ((480.0f * 0.8f) - _sy * 0.5f);
 		
-		GUILayout.BeginArea(new Rect(verticalCen, horizotal, this.areaWidth, this.areaHeight));
+		GUILayout.BeginArea(new Rect(areaX, areaY, this.areaWidth, this.areaHeight));
 		GUILayout.Label(x.ToString("F2") + "Valor X");
 		GUILayout.Label(y.ToString("F2") + "Valor Y");
 		GUILayout.Label(z.ToString("F2") + "Valor Z");
