@@ -43,7 +43,7 @@ GameObject Prefab(string nombre)
 	return prefab;
 }
 
-Console.WriteLine("1. Consent screen, MENUprincipalONGUI");
+Console.WriteLine("Consent screen, MENUprincipalONGUI");
 GameObject banner = null;
 void Consentimiento()
 {
@@ -77,7 +77,7 @@ Ver("skip loads " + Application.loadedLevelName);
 Anfitrion.Cuadro(0.02f, null, KeyCode.Escape);
 Ver("Escape: quit " + Application.quitRequested);
 
-Console.WriteLine("2. Level map, MenuLevels1, with level1 and level3 stored as 1");
+Console.WriteLine("Level map, MenuLevels1, with level1 and level3 stored as 1");
 Anfitrion.NuevaEscena();
 PlayerPrefs.SetInt("level1", 1);
 PlayerPrefs.SetInt("level3", 1);
@@ -98,7 +98,7 @@ Anfitrion.Cuadro(0.02f, null, KeyCode.Escape);
 Ver("Escape loads " + Application.loadedLevelName);
 PlayerPrefs.DeleteAll();
 
-Console.WriteLine("3-5. Aiming overlay, BOTONERACAMARA, with the camera rotators and the shot sound");
+Console.WriteLine("Aiming overlay, BOTONERACAMARA, with the camera rotators and the shot sound");
 Anfitrion.NuevaEscena();
 GameObject contenedor = new GameObject("Contenedor");
 Anfitrion.Agregar<contenedorCamaraMov>(contenedor);
@@ -146,7 +146,7 @@ Ver("deshabilitar: drawn \"" + Dibujado() + "\"");
 Anfitrion.Cuadro(0.1f, null, KeyCode.Escape);
 Ver("Escape: quit " + Application.quitRequested);
 
-Console.WriteLine("6. Wave spawner, EnviadorEnemigos, for 50 s");
+Console.WriteLine("Wave spawner, EnviadorEnemigos, for 50 s");
 Anfitrion.NuevaEscena();
 GameObject enviador = new GameObject("Enviador");
 enviador.transform.position = new Vector3(-20, 0, 5);
@@ -158,7 +158,7 @@ EnviadorEnemigos.destruir = true;
 Anfitrion.Cuadro(0.1f);
 Ver("destruir: spawner in the scene " + GameObject.scene.Contains(enviador));
 
-Console.WriteLine("7. Slow spawner, EnviadorEnemigos2, for 85 s");
+Console.WriteLine("Slow spawner, EnviadorEnemigos2, for 85 s");
 Anfitrion.NuevaEscena();
 EnviadorEnemigos2 lento = Anfitrion.Agregar<EnviadorEnemigos2>(new GameObject("Enviador2"));
 lento.Enemigo2 = Prefab("Enemigo2");
@@ -166,7 +166,7 @@ lento.Enemigo4 = Prefab("Enemigo4");
 lento.Enemigo5 = Prefab("Enemigo5");
 Vigilar(85);
 
-Console.WriteLine("8. Delayed spawner, EnviadorEnemigos3, empezarApartir 5, for 95 s");
+Console.WriteLine("Delayed spawner, EnviadorEnemigos3, empezarApartir 5, for 95 s");
 Anfitrion.NuevaEscena();
 EnviadorEnemigos3 tardio = Anfitrion.Agregar<EnviadorEnemigos3>(new GameObject("Enviador3"));
 tardio.empezarApartir = 5;
@@ -175,7 +175,7 @@ tardio.Enemigo4 = Prefab("Enemigo4");
 tardio.Enemigo5 = Prefab("Enemigo5");
 Vigilar(95);
 
-Console.WriteLine("9. Enemy motion, EnviadorEnemigosMov");
+Console.WriteLine("Enemy motion, EnviadorEnemigosMov");
 Anfitrion.NuevaEscena();
 GameObject fruta = new GameObject("frutaa");
 fruta.transform.position = new Vector3(150, 3, 7);
@@ -189,7 +189,7 @@ fin.tag = "FinEscenario";
 mov.OnTriggerEnter(fin.AddComponent<Collider>());
 Ver("touches \"FinEscenario\": at " + Pose(fruta.transform));
 
-Console.WriteLine("10. Back/Quit menu, Gui, appearing after 2 s");
+Console.WriteLine("Back/Quit menu, Gui, appearing after 2 s");
 Anfitrion.NuevaEscena();
 Gui menu = Anfitrion.Agregar<Gui>(new GameObject("Gui"));
 menu.areaWidth = 800;
@@ -207,7 +207,7 @@ Ver("Back loads " + Application.loadedLevelName);
 Anfitrion.Cuadro(0.1f, new Vector3(300, 340, 0));
 Ver("Quit: quit " + Application.quitRequested);
 
-Console.WriteLine("11. Menu sound, HabilitadorSonidoMenus");
+Console.WriteLine("Menu sound, HabilitadorSonidoMenus");
 Anfitrion.NuevaEscena();
 GameObject musica = new GameObject("Musica");
 AudioSource fuente = musica.AddComponent<AudioSource>();
@@ -219,7 +219,7 @@ foreach (int valor in new[] { 20, 15, 10 })
 	Ver("SonidoGeneral " + valor + ": volume " + fuente.volume);
 }
 
-Console.WriteLine("13. Timer HUD, MetrosGui: a 12.5 s run, then a 5 s one");
+Console.WriteLine("Timer HUD, MetrosGui: a 12.5 s run, then a 5 s one");
 foreach (float segundos in new[] { 12.5f, 5f })
 {
 	Anfitrion.NuevaEscena();
@@ -236,7 +236,7 @@ foreach (float segundos in new[] { 12.5f, 5f })
 }
 MetrosGui.fin = false;
 
-Console.WriteLine("12. Retry screen, MENUretryONgui");
+Console.WriteLine("Retry screen, MENUretryONgui");
 Anfitrion.NuevaEscena();
 MENUretryONgui retry = Anfitrion.Agregar<MENUretryONgui>(new GameObject("Retry"));
 retry.areaWidth = 300;
