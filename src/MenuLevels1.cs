@@ -34,8 +34,8 @@ public class MenuLevels1 : MonoBehaviour
 		M4habilitada = false;
 		M5habilitada = false;
 		M6habilitada = false;
-	// Finishing level N stores "levelN" = 1, which unlocks the next level (M(N+1)); a missing key
-	// reads as 0, so that level stays locked.
+	// "levelN" = 1 opens the button that loads "levelN" (flag M(N+1)); a missing key reads as 0,
+	// so that level stays locked.
 	if( PlayerPrefs.GetInt("level1") == 1)
 		{M2habilitada = true;}
 	if( PlayerPrefs.GetInt("level2") == 1)
@@ -109,7 +109,7 @@ public class MenuLevels1 : MonoBehaviour
 			if(GUI.Button(new Rect(330,280, (botonBatallaverde.width*0.3f), (botonBatallaverde.height*0.3f)), botonBatallaverde, GUIStyle.none))
 			{Application.LoadLevel("level3");
 			}
-			// These two full-width bars show only when level 4 is open; they act as a message and
+			// These two full-width bars show only while "level3" is open; they act as a message and
 			// have no action on click.
 			if(GUI.Button(new Rect(0,350, 800, 50), "Please, wait the update"))
 			{
